@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class CamController : MonoBehaviour
 {
+    int CamMode;
+
 	/// <summary>
 	/// Chase view is the starting camera mode on every spawn.
 	/// </summary>

@@ -3,6 +3,14 @@ using UnityEngine.Networking;
 
 public partial class CarMovement : NetworkBehaviour
 {
+    public Camera cam;
+    public float speed = 0.5f;
+    public float maxSpeed = 20;
+    public float brakeSpeed = 0.1f;
+    Rigidbody rb;
+    bool isGrounded;
+    float rotSpeed;
+
     void Start ()
 	{
         rb = GetComponent<Rigidbody>();
@@ -51,7 +59,7 @@ public partial class CarMovement : NetworkBehaviour
             }
         }
 
-        // Flipping upright works even in the air; the one-unit lift uses the old up vector before
+        // Flipping upright works even in the air; the one-unit lift uses the new up vector after
         // rotation resets.
         if (Input.GetKeyUp(KeyCode.R))
         {
