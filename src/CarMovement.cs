@@ -31,7 +31,7 @@ public partial class CarMovement : NetworkBehaviour
             // frame rather than clamped outright.
             if (rb.velocity.magnitude > maxSpeed)
             {
-                rb.velocity = Vector3.Lerp(rb.velocity, new Vector3(0, 0, 0), brakeSpeed);
+                rb.velocity = Vector3.Lerp(rb.velocity, Vector3.zero, brakeSpeed);
             }
             if (Input.GetKey(KeyCode.W))
             {
@@ -55,7 +55,7 @@ public partial class CarMovement : NetworkBehaviour
             }
             if (Input.GetKey(KeyCode.Space))
             {
-                rb.velocity = Vector3.Lerp(rb.velocity, new Vector3(0, 0, 0), brakeSpeed);
+                rb.velocity = Vector3.Lerp(rb.velocity, Vector3.zero, brakeSpeed);
             }
         }
 
